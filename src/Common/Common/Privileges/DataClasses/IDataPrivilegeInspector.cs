@@ -1,0 +1,7 @@
+namespace Selnotec.Privileges
+{
+    public interface IDataPrivilegeInspector
+    {
+        bool HasPrivilege(object context);
+    }
+}

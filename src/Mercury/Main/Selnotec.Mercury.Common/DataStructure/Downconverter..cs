@@ -1,0 +1,5 @@
+namespace Selnotec.DataStructure.Collections
+{
+    public delegate TDerived DownConvert<TBase, TDerived>(TBase b);
+    
+}
