@@ -45,7 +45,10 @@ namespace Selnotec.Tests
             set.Add(new Pair<string, string>("a", "b"));
             set.Add(new Pair<string, string>("b", "a"));
             set.Add(new Pair<string, string>("a", "c"));
-            Assert.Equal(2, set.Count);
+            set.Add(new Pair<string, string>("a", "a"));
+            set.Add(new Pair<string, string>("b", "b"));
+            set.Add(new Pair<string, string>("a", null));
+            Assert.Equal(5, set.Count);
         }
 
         [Fact]

@@ -19,11 +19,12 @@ namespace Selnotec.DataStructure
         }
 
         public bool Equals(Pair<T, K> other) {
-            return GetHashCode() == other.GetHashCode();
+            return object.Equals(first, other.first) && object.Equals(second, other.second)
+                || object.Equals(first, other.second) && object.Equals(second, other.first);
         }
 
         public override int GetHashCode() {
-            return first.GetHashCode() ^ second.GetHashCode();
+            return (first == null ? 0 : first.GetHashCode()) ^ (second == null ? 0 : second.GetHashCode());
         }
     }
 }
