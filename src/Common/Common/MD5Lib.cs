@@ -8,8 +8,8 @@ namespace Selnotec.Common
     {
         public static string Encrypt(String plainText)
         {
-            System.Security.Cryptography.MD5CryptoServiceProvider MD5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-            byte[] data = MD5.ComputeHash(System.Text.Encoding.Default.GetBytes(plainText));
+            MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
+            byte[] data = md5.ComputeHash(Encoding.Default.GetBytes(plainText));
             string result = string.Empty;
             for (int i = 0; i < data.Length; i++)
             {
